@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// The editor's part: make the scene, press the button, run the frames.
+// The editor's part.
 var scene = new Scene();
 scene.controller.ChangeCamera();
 while (Time.time < 3) MonoBehaviour.Frame(0.5f);

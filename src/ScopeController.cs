@@ -19,7 +19,7 @@ public class ScopeController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        zAxis = zoomCameraScope.transform.localPosition.z;
     }
 
     // Update is called once per frame

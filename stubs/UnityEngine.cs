@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: the world is a ground plane at y = 0, each object its own transform.
+// A stand-in for Unity: a ground plane at y = 0, each object its own transform.
 global using Vector3 = System.Numerics.Vector3;
 global using Quaternion = System.Numerics.Quaternion;
 using System.Reflection;
@@ -9,6 +9,7 @@ public static class Vector3Names {
     extension(Vector3 v) {
         public float x => v.X;
         public float y => v.Y;
+        public float z => v.Z;
         public static Vector3 forward => Vector3.UnitZ;
     }
 }
@@ -43,7 +44,7 @@ public class GameObject {
 
 public class Camera : GameObject {
     public static Camera main;
-    public float fieldOfView = 60;
+    public float fieldOfView;
     public Vector3 WorldToScreenPoint(Vector3 point) => Vector3.Transform(point - position, Quaternion.Inverse(rotation)) * 100 + new Vector3(Screen.width / 2, Screen.height / 2, 0);
 }
 

@@ -29,7 +29,7 @@ public class SceneTests {
         MonoBehaviour.Frame(1);
         Assert.IsFalse(scene.controller.normalCamera.active);
         Assert.AreEqual(40, scene.controller.zoomCamera.fieldOfView);
-        Assert.AreEqual(new Vector3(1, 2, 20), scene.controller.zoomCameraScope.position);
+        Assert.AreEqual(new Vector3(1, 2, 23), scene.controller.zoomCameraScope.position);
         scene.controller.ChangeCamera();
         Assert.IsTrue(scene.controller.normalCamera.active);
         Assert.IsFalse(scene.controller.zoomLevel.active);
